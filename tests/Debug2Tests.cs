@@ -17,14 +17,14 @@ public class Debug2Tests
     [Fact]
     public void LogIsKeptOnlyAfterActivateLog()
     {
-        Debug2.Log("off");
+        Debug2.Log((object)null);
         Debug2.ActivateLog();
         Debug2.Log("s");
         Debug2.Log(2);
         Debug2.Log(3f);
         Debug2.Log((object)'c');
         Assert.Equal("Clear()\ns\n2\n3\nc", Debug2.getLog());
-        Assert.Equal("off\ns\n2\n3\nc\n", _console.ToString());
+        Assert.Equal("\ns\n2\n3\nc\n", _console.ToString());
     }
 
     [Fact]
