@@ -41,7 +41,7 @@ namespace DebugWrapper
 
         public static void Log(object message)
         {
-            Log(message?.ToString());;
+            Log(message?.ToString());
         }
 
         public static void Break()
